@@ -149,7 +149,7 @@ namespace Zenrolor.Math.New
             double beginNum = 0, endNum = 0;
             if (!double.TryParse(parameters[0], out beginNum)) return NullResult;
             if (!double.TryParse(parameters[1], out endNum)) return NullResult;
-            System.Random random = new System.Random();
+            System.Random random = System.Random.Shared;
             var val = random.NextDouble();
             return val * (endNum - beginNum) + beginNum;
         }
@@ -180,7 +180,7 @@ namespace Zenrolor.Math.New
             int beginNum = 0, endNum = 0;
             if (!int.TryParse(parameters[0], out beginNum)) return NullResult;
             if (!int.TryParse(parameters[1], out endNum)) return NullResult;
-            System.Random random = new System.Random();
+            System.Random random = System.Random.Shared;
             if (beginNum == endNum) return beginNum;
             if (beginNum > endNum) return random.Next(endNum, beginNum);
             return random.Next(beginNum, endNum);
