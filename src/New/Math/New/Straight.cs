@@ -24,8 +24,8 @@ namespace Zenrolor.Math.New
         {
             if (buff.Length == 0) return NullResult;
             if (buff[0] == null) return NullResult;
-            int m = 0;
-            if (!int.TryParse(buff[0].ToString(), out m)) return NullResult;
+            int row = 0;
+            if (!int.TryParse(buff[0].ToString(), out row)) return NullResult;
             if (parameters.Length < 2) return NullResult;
             int beginNum = 0, endNum = 0;
             if (!int.TryParse(parameters[0], out beginNum)) return NullResult;
@@ -43,7 +43,7 @@ namespace Zenrolor.Math.New
                 beginNum++;
             }
             len = System.Math.Abs(endNum - beginNum);
-            int tmp = m;
+            int tmp = row;
             if (tmp > len)
             {
                 tmp %= len;
@@ -76,8 +76,8 @@ namespace Zenrolor.Math.New
         {
             if (buff.Length == 0) return NullResult;
             if (buff[0] == null) return NullResult;
-            int m = 0;
-            if (!int.TryParse(buff[0].ToString(), out m)) return NullResult;
+            int row = 0;
+            if (!int.TryParse(buff[0].ToString(), out row)) return NullResult;
             if (parameters.Length < 2) return NullResult;
             int beginNum = 0, endNum = 0;
             if (!int.TryParse(parameters[0], out beginNum)) return NullResult;
@@ -96,7 +96,7 @@ namespace Zenrolor.Math.New
             }
             len = System.Math.Abs(endNum - beginNum);
             len = (len * 2) - 2;
-            int tmp = m;
+            int tmp = row;
             if (tmp > len)
             {
                 tmp %= len;
@@ -143,8 +143,8 @@ namespace Zenrolor.Math.New
         {
             if (buff.Length == 0) return NullResult;
             if (buff[0] == null) return NullResult;
-            int m = 0;
-            if (!int.TryParse(buff[0].ToString(), out m)) return NullResult;
+            int row = 0;
+            if (!int.TryParse(buff[0].ToString(), out row)) return NullResult;
             if (parameters.Length < 2) return 0;
             double beginNum = 0, endNum = 0;
             if (!double.TryParse(parameters[0], out beginNum)) return NullResult;
@@ -174,8 +174,8 @@ namespace Zenrolor.Math.New
         {
             if (buff.Length == 0) return NullResult;
             if (buff[0] == null) return NullResult;
-            int m = 0;
-            if (!int.TryParse(buff[0].ToString(), out m)) return NullResult;
+            int row = 0;
+            if (!int.TryParse(buff[0].ToString(), out row)) return NullResult;
             if (parameters.Length < 2) return 0;
             int beginNum = 0, endNum = 0;
             if (!int.TryParse(parameters[0], out beginNum)) return NullResult;
