@@ -150,8 +150,7 @@ namespace Zenrolor.Math.New
             if (!double.TryParse(parameters[0], out beginNum)) return NullResult;
             if (!double.TryParse(parameters[1], out endNum)) return NullResult;
             System.Random random = System.Random.Shared;
-            var val = random.NextDouble();
-            return val * (endNum - beginNum) + beginNum;
+            return random.NextDouble() * (endNum - beginNum) + beginNum;
         }
     }
     public class RandomInt : IMath
